@@ -1,0 +1,16 @@
+namespace AMWS.Envelope {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+    [System.SerializableAttribute()]
+    public enum AmperageUnitOfMeasure {
+        
+        /// <remarks/>
+        amps,
+        
+        /// <remarks/>
+        milliamps,
+    }
+}

@@ -1,0 +1,27 @@
+namespace AMWS.Envelope {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+    [System.SerializableAttribute()]
+    public enum ArtSuppliesVariationDataVariationTheme {
+        
+        /// <remarks/>
+        Color,
+        
+        /// <remarks/>
+        PaperSize,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("Color-PaperSize")]
+        ColorPaperSize,
+        
+        /// <remarks/>
+        MaximumExpandableSize,
+        
+        /// <remarks/>
+        LineSize,
+    }
+}

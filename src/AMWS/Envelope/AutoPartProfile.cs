@@ -1,0 +1,17 @@
+namespace AMWS.Envelope {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+    [System.SerializableAttribute()]
+    public enum AutoPartProfile {
+        
+        /// <remarks/>
+        high,
+        
+        /// <remarks/>
+        low,
+    }
+}

@@ -1,0 +1,18 @@
+namespace AMWS.Envelope {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+    [System.SerializableAttribute()]
+    public enum BagCaseFeatures {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("x-ray-protection")]
+        xrayprotection,
+        
+        /// <remarks/>
+        weatherproof,
+    }
+}

@@ -1,0 +1,25 @@
+namespace AMWS.Envelope {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+    [System.SerializableAttribute()]
+    public enum BaseCurrencyCode {
+        
+        /// <remarks/>
+        USD,
+        
+        /// <remarks/>
+        GBP,
+        
+        /// <remarks/>
+        EUR,
+        
+        /// <remarks/>
+        JPY,
+        
+        /// <remarks/>
+        CAD,
+    }
+}

@@ -1,0 +1,13 @@
+namespace AMWS.Envelope {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+    [System.SerializableAttribute()]
+    public enum BatteryPowerUnitOfMeasure {
+        
+        /// <remarks/>
+        mAh,
+    }
+}

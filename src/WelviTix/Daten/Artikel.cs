@@ -1,0 +1,13 @@
+namespace WelviTix.Daten
+{
+	/// <summary>
+	/// Artikel
+	/// </summary>
+	public class Artikel : Daten
+
+	{
+		public Artikel()
+		{
+		}
+	}
+}

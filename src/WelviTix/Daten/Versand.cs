@@ -1,0 +1,12 @@
+namespace WelviTix.Daten
+{
+	/// <summary>
+	/// Versand
+	/// </summary>
+	public class Versand : Daten
+	{
+		public Versand()
+		{
+		}
+	}
+}
