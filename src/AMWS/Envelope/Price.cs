@@ -1,0 +1,38 @@
+namespace AMWS.Envelope {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
+    public partial class Price {
+        
+        private string sKUField;
+        
+        private OverrideCurrencyAmount standardPriceField;
+        
+        /// <remarks/>
+        public string SKU {
+            get {
+                return this.sKUField;
+            }
+            set {
+                this.sKUField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public OverrideCurrencyAmount StandardPrice {
+            get {
+                return this.standardPriceField;
+            }
+            set {
+                this.standardPriceField = value;
+            }
+        }
+    }
+}
