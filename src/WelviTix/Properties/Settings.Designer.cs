@@ -11,5 +11,17 @@ namespace WelviTix.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("0001-01-01T00:00:00")]
+        public global::System.DateTime LetzteUebertragung {
+            get {
+                return ((global::System.DateTime)(this["LetzteUebertragung"]));
+            }
+            set {
+                this["LetzteUebertragung"] = value;
+            }
+        }
     }
 }

@@ -1,0 +1,12 @@
+namespace WelviTix.Daten
+{
+	/// <summary>
+	/// Eigenschaft
+	/// </summary>
+	public class Eigenschaft : Daten
+	{
+		public Eigenschaft()
+		{
+		}
+	}
+}
