@@ -185,6 +185,8 @@ namespace WelviTix.Prozess
                         sqlArtikel = (XFakt.OleQuery)oXFakt.CreateQuery("");
                         sqlArtikel.SetSqlText(strSql);
                         sqlArtikel.OpenSql();
+                        sqlArtikel.CloseSql();
+                        sqlArtikel = null;
                     }
                     catch
                     {
@@ -963,7 +965,7 @@ namespace WelviTix.Prozess
                     q.Next();
                 }
                 accessoireText = varArtikel.GetAttribut("Gruppe");
-                accessoireText.Replace(" ", "");
+                accessoireText = accessoireText.Replace(" ", "");
                 gruppe.AddRange(accessoireText.Split(','));
                 gruppe.AddRange(accessoires);
                 varArtikel.AddAttribut("Gruppe", Funktionen.Implode(",", gruppe));
