@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Mono.Data.Sqlite;
 using WelviTix.Daten;
 using WelviTix.Prozess;
@@ -235,6 +236,108 @@ namespace WelviTix.Tests
                 Assert.Equal("Größe M", liste[2].GetWert("Merkmal"));
                 Assert.Equal("", liste[2].GetAttribut("Variante"));
                 Assert.Equal("V1-M", liste[3].GetAttribut("Variante"));
+            }
+        }
+
+        [Theory]
+        [InlineData("12", new[] { "A1", "V1-M" })]
+        [InlineData("11", new[] { "A1", "B2" })]
+        public void GetArtikelMitLetzterUebertragungNurGeaenderte(string strVersion, string[] arrErwartet)
+        {
+            using (Umgebung u = new Umgebung())
+            {
+                u.Sql("insert into ART (Artikelnummer, ShopAktiv, GeaendertAm) values ('A1', 1, '2026-07-01T00:00:00'), ('B2', 1, '2026-01-01T00:00:00'), ('V1-M', 1, null);" +
+                      "insert into LAGERP values ('B2', 'a', '2026-07-02T00:00:00'), ('V1-M', 'X', '2026-07-02T00:00:00');" +
+                      "insert into LAGERPROTOKOLL values ('V1-M', '2026-07-02T00:00:00');" +
+                      "update OPTIONEN set Wert='" + strVersion + "' where Name='System.Version.Hauptversion';");
+                Selectline selectline = Verbinden();
+                selectline.LetzteUebertragung = new DateTime(2026, 6, 1);
+
+                Assert.Equal(arrErwartet, AlleArtikel(selectline).ConvertAll(a => a.GetAttribut("Nummer")).ToArray());
+            }
+        }
+
+        private const string KundenDaten =
+            "insert into KUNDEN (Nummer, Anrede, Name, Plz, Ort, Strasse, EMail, StandardLieferadresse, Preisgruppe, Preistyp, ShopAktiv, ShopBenutzer, Inaktiv, BearbeitetAm) values " +
+            "('10001', 'Herr', 'Muster', '12345', 'Musterstadt', 'Weg 1', 'm@example.org', 'L1', '3', 'N', 1, 'muster', 0, '2026-01-01T00:00:00'), " +
+            "('10002', 'Frau', 'Anders', '99999', 'Anderswo', 'Gasse 2', '', '', '1', 'B', 1, '', 0, '2026-07-01T00:00:00'), " +
+            "('10003', '', 'Inaktiv', '', '', '', '', '', '', '', 0, '', 0, '2026-07-01T00:00:00');" +
+            "insert into ADRESS (Adresse, Adresstyp, Name, Ort) values ('L1', 'KUL10001', 'Muster Lager', 'Hafen'), ('L2', 'KUL10001', 'Muster Büro', 'Mitte');" +
+            "insert into BELARTEN (Belegtyp, Nummer, Bezeichnung) values ('A', 1, 'Auftrag');" +
+            "insert into BELEG (Belegtyp, Belegnummer, Datum, Adressnummer, Name, PreisTyp, EuroNetto, BearbeitetAm) values ('A', '1', '2026-02-01T00:00:00', '10001', 'Muster', 'N', 20, '2026-02-01T00:00:00');" +
+            "insert into BELEGP (Belegtyp, Belegnummer, Kennung, Posnummer, Menge, Artikelnummer, Einzelpreis, Gesamtpreis, Steuerprozent) values ('A', '1', 'K1', 1, 2, 'A1', 10, 20, 19);" +
+            "insert into PAKET values ('A', '1', 1, 'PKT-1', 2.5);";
+
+        private static List<Daten.Daten> AlleKunden(Selectline selectline)
+        {
+            List<Daten.Daten> liste = new List<Daten.Daten>();
+            Daten.Daten kunde;
+            while ((kunde = selectline.GetKunden()) != null)
+            {
+                liste.Add(kunde);
+            }
+            return liste;
+        }
+
+        [Fact]
+        public void GetKundenLiefertShopKundenMitAdressenUndBelegen()
+        {
+            using (Umgebung u = new Umgebung())
+            {
+                u.Sql(KundenDaten);
+                Selectline selectline = Verbinden();
+
+                List<Daten.Daten> liste = AlleKunden(selectline);
+
+                Assert.Equal(new[] { "10001", "10002" }, liste.ConvertAll(k => k.GetAttribut("Nummer")));
+                Daten.Daten kunde = liste[0];
+                Assert.Equal("muster", kunde.GetWert("Benutzer"));
+                Assert.Equal("Muster", kunde.GetDaten("Adresse", "Typ", "R").GetWert("Name"));
+                Assert.Contains("\"Name\":\"Muster\"", kunde.GetDaten("Daten", "Key1", "rechnung").GetWert("Wert"));
+                Assert.Contains("\"Name\":\"Muster Lager\"", kunde.GetDaten("Daten", "Key2", "standard").GetWert("Wert"));
+                Assert.Equal(2, kunde.Elemente.Cast<Daten.Daten>().Count(d => d.GetAttribut("Key1") == "liefer"));
+                string strBeleg = kunde.GetDaten("Daten", "Kennung", "beleg").GetWert("Wert");
+                Assert.Contains("\"_Kopf\":{", strBeleg);
+                Assert.Contains("\"syEinzelpreisBrutto\":11.9", strBeleg);
+                Assert.Contains("\"Paketnummer\":\"PKT-1\"", strBeleg);
+                Assert.Null(liste[1].GetDaten("Daten", "Kennung", "beleg"));
+
+                // nur geänderte Kunden: Stammdaten oder Belege seit der letzten Übertragung
+                selectline.LetzteUebertragung = new DateTime(2026, 1, 15);
+                Assert.Equal(new[] { "10001", "10002" }, AlleKunden(selectline).ConvertAll(k => k.GetAttribut("Nummer")));
+                selectline.LetzteUebertragung = new DateTime(2026, 3, 1);
+                Assert.Equal(new[] { "10002" }, AlleKunden(selectline).ConvertAll(k => k.GetAttribut("Nummer")));
+            }
+        }
+
+        [Theory]
+        [InlineData("", false)]
+        [InlineData("SelectlineDatenfilterArtikel", true)]
+        [InlineData("SelectlineDatenfilterKunde", true)]
+        [InlineData("SelectlineDatenfilterBeleg", true)]
+        [InlineData("SelectlineDatenfilterBelegposition", true)]
+        [InlineData("SelectlineDatenfilterLieferadresse", true)]
+        public void TestmodusMeldetFehlerhaftenFilter(string strOption, bool boolFehler)
+        {
+            using (Umgebung u = new Umgebung())
+            {
+                if (strOption != "")
+                {
+                    u.Optionen(strOption, "Unbekannt=1");
+                }
+                u.Sql("insert into BELARTEN (Belegtyp, Nummer, Bezeichnung) values ('A', 1, 'Auftrag');");
+                Selectline selectline = Verbinden();
+                selectline.Test = true;
+
+                selectline.Where = Option.GetOption("SelectlineDatenfilterArtikel");
+                Assert.Null(selectline.GetArtikel());
+                selectline.Where = Option.GetOption("SelectlineDatenfilterKunde");
+                Assert.Null(selectline.GetKunden());
+                selectline.GetKundeBeleg();
+                selectline.GetKundeBelegpositionen();
+                selectline.GetKundeLieferadresse();
+
+                Assert.Equal(boolFehler, selectline.Fehler);
             }
         }
     }
