@@ -285,7 +285,7 @@ namespace WelviTix.Amazon
 
                 foreach (var amtuDir in amtuDirs)
                 {
-                    ret &= dirs.Contains(Path.Combine(path, amtuDir));
+                    ret &= Directory.Exists(Path.Combine(path, amtuDir));
                 }
             }
 
