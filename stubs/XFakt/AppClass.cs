@@ -112,12 +112,8 @@ namespace XFakt
 
         public OleBeleg EditBeleg(string typ, string nummer)
         {
-            List<Dictionary<string, object>> zeilen = Datenbank.Abfrage("select * from BELEG where Belegtyp=@p0 and Belegnummer=@p1", typ, nummer);
-            if (zeilen.Count == 0)
-            {
-                throw Datenbank.Fehler(string.Format("Beleg {0} {1} nicht vorhanden", typ, nummer));
-            }
-            return new OleBeleg(typ, nummer, zeilen[0]);
+            return new OleBeleg(typ, nummer, Datenbank.ErsteZeile(string.Format("Beleg {0} {1} nicht vorhanden", typ, nummer),
+                "select * from BELEG where Belegtyp=@p0 and Belegnummer=@p1", typ, nummer));
         }
 
         public void DeleteBeleg(string typ, string nummer)

@@ -55,6 +55,17 @@ namespace XFakt
             return zeilen;
         }
 
+        /// <summary>Die erste Zeile der Abfrage; ohne Zeile ein Fehler mit der Meldung.</summary>
+        internal static Dictionary<string, object> ErsteZeile(string meldung, string sql, params object[] werte)
+        {
+            List<Dictionary<string, object>> zeilen = Abfrage(sql, werte);
+            if (zeilen.Count == 0)
+            {
+                throw Fehler(meldung);
+            }
+            return zeilen[0];
+        }
+
         internal static object Wert(string sql, params object[] werte)
         {
             using (SqliteConnection con = Oeffnen())

@@ -49,12 +49,8 @@ namespace XFakt
         /// <summary>Setzt den Kunden und übernimmt seine Anschrift und Preisgruppe.</summary>
         public void SetAdresse(string kunde)
         {
-            List<Dictionary<string, object>> zeilen = Datenbank.Abfrage("select Anrede, Vorname, Name, Zusatz, Strasse, Land, Plz, Ort, Preisgruppe, Preistyp from KUNDEN where Nummer=@p0", kunde);
-            if (zeilen.Count == 0)
-            {
-                throw Datenbank.Fehler(string.Format("Kunde {0} nicht vorhanden", kunde));
-            }
-            foreach (KeyValuePair<string, object> feld in zeilen[0])
+            foreach (KeyValuePair<string, object> feld in Datenbank.ErsteZeile(string.Format("Kunde {0} nicht vorhanden", kunde),
+                "select Anrede, Vorname, Name, Zusatz, Strasse, Land, Plz, Ort, Preisgruppe, Preistyp from KUNDEN where Nummer=@p0", kunde))
             {
                 felder[feld.Key] = feld.Value;
             }
@@ -118,12 +114,8 @@ namespace XFakt
 
         public void SetArtikel(string artikelnummer)
         {
-            List<Dictionary<string, object>> zeilen = Datenbank.Abfrage("select Artikelnummer, Bezeichnung, Zusatz, Gewicht from ART where Artikelnummer=@p0", artikelnummer);
-            if (zeilen.Count == 0)
-            {
-                throw Datenbank.Fehler(string.Format("Artikel {0} nicht vorhanden", artikelnummer));
-            }
-            foreach (KeyValuePair<string, object> feld in zeilen[0])
+            foreach (KeyValuePair<string, object> feld in Datenbank.ErsteZeile(string.Format("Artikel {0} nicht vorhanden", artikelnummer),
+                "select Artikelnummer, Bezeichnung, Zusatz, Gewicht from ART where Artikelnummer=@p0", artikelnummer))
             {
                 felder[feld.Key] = feld.Value;
             }

@@ -186,13 +186,14 @@ namespace WelviTix.Tests
             "insert into ARTALTER values ('A1', 'ZH', 'B2'); insert into ZUBEHOER values ('A1', 'C3', 1);" +
             "insert into BILD values ('ARA1', x'89504E47', 1);";
 
-        private static List<Daten.Daten> AlleArtikel(Selectline selectline)
+        /// <summary>ruft GetArtikel bzw. GetKunden, bis null kommt</summary>
+        private static List<Daten.Daten> Alle(Func<Daten.Daten> naechste)
         {
             List<Daten.Daten> liste = new List<Daten.Daten>();
-            Daten.Daten artikel;
-            while ((artikel = selectline.GetArtikel()) != null)
+            Daten.Daten daten;
+            while ((daten = naechste()) != null)
             {
-                liste.Add(artikel);
+                liste.Add(daten);
             }
             return liste;
         }
@@ -206,7 +207,7 @@ namespace WelviTix.Tests
                 u.Sql(ArtikelDaten);
                 Selectline selectline = Verbinden();
 
-                List<Daten.Daten> liste = AlleArtikel(selectline);
+                List<Daten.Daten> liste = Alle(selectline.GetArtikel);
 
                 Assert.Equal(new[] { "A1", "B2", "V1-M", "V1-S" }, liste.ConvertAll(a => a.GetAttribut("Nummer")));
                 Daten.Daten a1 = liste[0];
@@ -253,7 +254,7 @@ namespace WelviTix.Tests
                 Selectline selectline = Verbinden();
                 selectline.LetzteUebertragung = new DateTime(2026, 6, 1);
 
-                Assert.Equal(arrErwartet, AlleArtikel(selectline).ConvertAll(a => a.GetAttribut("Nummer")).ToArray());
+                Assert.Equal(arrErwartet, Alle(selectline.GetArtikel).ConvertAll(a => a.GetAttribut("Nummer")).ToArray());
             }
         }
 
@@ -268,17 +269,6 @@ namespace WelviTix.Tests
             "insert into BELEGP (Belegtyp, Belegnummer, Kennung, Posnummer, Menge, Artikelnummer, Einzelpreis, Gesamtpreis, Steuerprozent) values ('A', '1', 'K1', 1, 2, 'A1', 10, 20, 19);" +
             "insert into PAKET values ('A', '1', 1, 'PKT-1', 2.5);";
 
-        private static List<Daten.Daten> AlleKunden(Selectline selectline)
-        {
-            List<Daten.Daten> liste = new List<Daten.Daten>();
-            Daten.Daten kunde;
-            while ((kunde = selectline.GetKunden()) != null)
-            {
-                liste.Add(kunde);
-            }
-            return liste;
-        }
-
         [Fact]
         public void GetKundenLiefertShopKundenMitAdressenUndBelegen()
         {
@@ -287,7 +277,7 @@ namespace WelviTix.Tests
                 u.Sql(KundenDaten);
                 Selectline selectline = Verbinden();
 
-                List<Daten.Daten> liste = AlleKunden(selectline);
+                List<Daten.Daten> liste = Alle(selectline.GetKunden);
 
                 Assert.Equal(new[] { "10001", "10002" }, liste.ConvertAll(k => k.GetAttribut("Nummer")));
                 Daten.Daten kunde = liste[0];
@@ -304,9 +294,9 @@ namespace WelviTix.Tests
 
                 // nur geänderte Kunden: Stammdaten oder Belege seit der letzten Übertragung
                 selectline.LetzteUebertragung = new DateTime(2026, 1, 15);
-                Assert.Equal(new[] { "10001", "10002" }, AlleKunden(selectline).ConvertAll(k => k.GetAttribut("Nummer")));
+                Assert.Equal(new[] { "10001", "10002" }, Alle(selectline.GetKunden).ConvertAll(k => k.GetAttribut("Nummer")));
                 selectline.LetzteUebertragung = new DateTime(2026, 3, 1);
-                Assert.Equal(new[] { "10002" }, AlleKunden(selectline).ConvertAll(k => k.GetAttribut("Nummer")));
+                Assert.Equal(new[] { "10002" }, Alle(selectline.GetKunden).ConvertAll(k => k.GetAttribut("Nummer")));
             }
         }
 
