@@ -258,6 +258,22 @@ namespace WelviTix.Tests
             }
         }
 
+        [Theory]
+        [InlineData("", "true", "5")]
+        [InlineData("", "false", "8")]
+        [InlineData("L2", "true", "3")]
+        public void GetArtikelBestandAllerLagerOderEinesLagers(string strLager, string strSperrlager, string strMenge)
+        {
+            using (Umgebung u = new Umgebung())
+            {
+                u.Optionen("SelectlineLager", strLager, "SelectlineSperrlagerBeruecksichtigen", strSperrlager);
+                u.Sql("insert into ART (Artikelnummer, ShopAktiv) values ('A1', 1); insert into LAGER values ('A1', 'L1', 5, 0), ('A1', 'L2', 3, 1), ('B2', 'L1', 7, 0);");
+                Selectline selectline = Verbinden();
+
+                Assert.Equal(strMenge, selectline.GetArtikel().GetWert("Menge"));
+            }
+        }
+
         private const string KundenDaten =
             "insert into KUNDEN (Nummer, Anrede, Name, Plz, Ort, Strasse, EMail, StandardLieferadresse, Preisgruppe, Preistyp, ShopAktiv, ShopBenutzer, Inaktiv, BearbeitetAm) values " +
             "('10001', 'Herr', 'Muster', '12345', 'Musterstadt', 'Weg 1', 'm@example.org', 'L1', '3', 'N', 1, 'muster', 0, '2026-01-01T00:00:00'), " +
