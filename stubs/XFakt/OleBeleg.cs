@@ -74,12 +74,17 @@ namespace XFakt
 
         public void AddKopftextLine(string zeile)
         {
-            felder["Kopftext"] = felder.ContainsKey("Kopftext") && felder["Kopftext"] != null ? felder["Kopftext"] + "\n" + zeile : zeile;
+            ZeileAnhaengen("Kopftext", zeile);
         }
 
         public void AddFusstextLine(string zeile)
         {
-            felder["Fusstext"] = felder.ContainsKey("Fusstext") && felder["Fusstext"] != null ? felder["Fusstext"] + "\n" + zeile : zeile;
+            ZeileAnhaengen("Fusstext", zeile);
+        }
+
+        private void ZeileAnhaengen(string feld, string zeile)
+        {
+            felder[feld] = felder.ContainsKey(feld) && felder[feld] != null ? felder[feld] + "\n" + zeile : zeile;
         }
 
         public void Save()
