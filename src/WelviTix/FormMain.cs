@@ -159,11 +159,20 @@ namespace WelviTix
             }
         }
 
-        public bool UebertragenAmazon()
+        /// <summary>
+        /// ein Amazon-Objekt je Umschlag, eingestellt aus den Optionen
+        /// </summary>
+        internal static Amazon.Amazon NeuesAmazon()
         {
             Amazon.Amazon amazon = new Amazon.Amazon();
             amazon.AmtuBaseDir = Option.GetOption("AmtuBaseDir");
             amazon.Header.MerchantIdentifier = Option.GetOption("MerchantIdentifier");
+            return amazon;
+        }
+
+        public bool UebertragenAmazon()
+        {
+            Amazon.Amazon amazon = NeuesAmazon();
             if (!amazon.Status())
             {
                 Ausgabe("AMTU nicht aktiv");
@@ -187,6 +196,8 @@ namespace WelviTix
             {
                 artikelListe.Add(artikel);
             }
+            // die Feeds bekommen ihren eigenen Umschlag, nicht den zuletzt gelesenen Bericht
+            konverter.Amazon = NeuesAmazon();
             konverter.Artikel(artikelListe);
 
             konverter.Report();

@@ -11,7 +11,7 @@ create table if not exists ZUBEHOER (Artikelnummer text, ArtArtikelnummer text, 
 create table if not exists USDETAIL (Steuercode text, Steuer double, GueltigAb datetime);
 create table if not exists ARKALK (Artikelnummer text primary key, AutoKalk text, Kalkschema text, ESPreis double, MittlererEK double, KleinsterEK double, GroessterEK double, AufschlagES double, AufschlagESAbs double, AufschlagKP double, AufschlagKPAbs double, AutoLPreis text, Listenpreis double, AutoPreisTyp integer, RundungTyp integer, GeaendertAm datetime);
 create table if not exists KALKULAT (Nummer text primary key, AufESRel double, AufESAbs double, AufKPRel double, AufKPAbs double, RundungsTyp integer, AutoLP text, PreisTyp integer, KWert1 double, KWert2 double, KWert3 double, KWert4 double, KWert5 double, KWert6 double, KWert7 double, KWert8 double, KWert9 double);
-create table if not exists ARPREIS (Artikelnummer text, Preistyp text, TypNummer text, Preis double, Kalkulationswert double, VonDatum datetime, BisDatum datetime, Steuertyp text, Mengenstaffel text, Menge double, GeaendertAm datetime);
+create table if not exists ARPREIS (Artikelnummer text, Preistyp text, TypNummer text, Preis double, Kalkulationswert double, VonDatum datetime, BisDatum datetime default '1899-12-30T00:00:00', Steuertyp text, Mengenstaffel text, Menge double, GeaendertAm datetime);
 create table if not exists GRUPPEN (Id text, Nummer text, Zusatz text, Bezeichnung text);
 create table if not exists MENGRABP (Mengenrabatt text, AbMenge double, Rabatt double);
 create table if not exists LAGERP (Artikelnummer text, Code text, BearbeitetAm datetime);

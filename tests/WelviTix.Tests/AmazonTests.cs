@@ -43,14 +43,6 @@ namespace WelviTix.Tests
             return amtu;
         }
 
-        private static Amazon.Amazon NeuesAmazon()
-        {
-            Amazon.Amazon amazon = new Amazon.Amazon();
-            amazon.AmtuBaseDir = Option.GetOption("AmtuBaseDir");
-            amazon.Header.MerchantIdentifier = Option.GetOption("MerchantIdentifier");
-            return amazon;
-        }
-
         internal const string Bestellbericht =
             "<?xml version=\"1.0\" encoding=\"UTF-8\"?><AmazonEnvelope xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xsi:noNamespaceSchemaLocation=\"amzn-envelope.xsd\">" +
             "<Header><DocumentVersion>1.01</DocumentVersion><MerchantIdentifier>M_TEST</MerchantIdentifier></Header><MessageType>OrderReport</MessageType>" +
@@ -80,7 +72,7 @@ namespace WelviTix.Tests
                 string strBericht = Path.Combine(strBasis, "production", "reports", "bericht.xml");
                 File.WriteAllText(strBericht, Bestellbericht);
                 AmazonKonverter konverter = new AmazonKonverter();
-                konverter.Amazon = NeuesAmazon();
+                konverter.Amazon = FormMain.NeuesAmazon();
 
                 List<Beleg> belege = konverter.Beleg();
 
@@ -105,6 +97,12 @@ namespace WelviTix.Tests
                 Assert.Equal(0.0, (double)((Position)belege[1].Positionen[1]).Inhalt["Preis"]);
                 Assert.False(File.Exists(strBericht));
                 Assert.True(File.Exists(strBericht + ".fin"));
+
+                // ein nicht lesbarer Bericht danach bringt keine Belege, auch nicht die des vorigen
+                string strKaputt = Path.Combine(strBasis, "production", "reports", "kaputt.xml");
+                File.WriteAllText(strKaputt, Bestellbericht.Substring(0, 500));
+                Assert.Empty(konverter.Beleg());
+                Assert.True(File.Exists(strKaputt + ".fin"));
             }
         }
 
@@ -136,7 +134,7 @@ namespace WelviTix.Tests
                 u.Optionen("SelectlinePreisgruppe", "1", "ProductIdTyp", "EAN", "Waehrung", "EUR");
                 string strAusgang = Path.Combine(strBasis, "production", "outgoing");
                 AmazonKonverter konverter = new AmazonKonverter();
-                konverter.Amazon = NeuesAmazon();
+                konverter.Amazon = FormMain.NeuesAmazon();
 
                 konverter.Artikel(new List<Daten.Daten>());
                 Assert.Empty(Directory.GetFiles(strAusgang));
@@ -169,7 +167,7 @@ namespace WelviTix.Tests
                 Assert.Equal(3, lesen.Envelope.Message.Length);
                 Assert.Equal("5", ((AMWS.Envelope.Inventory)lesen.Envelope.Message[0].Item).Item);
 
-                Amazon.Amazon loeschen = NeuesAmazon();
+                Amazon.Amazon loeschen = FormMain.NeuesAmazon();
                 loeschen.Envelope.MessageType = AMWS.Envelope.AmazonEnvelopeMessageType.Product;
                 loeschen.DelProduct("A1");
                 loeschen.Write();
@@ -204,7 +202,7 @@ namespace WelviTix.Tests
                 File.WriteAllText(Path.Combine(strBasis, "production", "processingreports", "status.xml"), Verarbeitungsbericht);
                 MemoryAppender log = LogMitschneiden();
                 AmazonKonverter konverter = new AmazonKonverter();
-                konverter.Amazon = NeuesAmazon();
+                konverter.Amazon = FormMain.NeuesAmazon();
 
                 konverter.Report();
 
@@ -229,7 +227,7 @@ namespace WelviTix.Tests
                 Process amtu = boolProzess ? AmtuStarten(u) : null;
                 try
                 {
-                    Assert.Equal(boolStatus, NeuesAmazon().Status());
+                    Assert.Equal(boolStatus, FormMain.NeuesAmazon().Status());
                 }
                 finally
                 {

@@ -93,7 +93,8 @@ namespace WelviTix.Tests
             using (Umgebung u = new Umgebung("-channel=amazon", "-init"))
             {
                 string strBasis = AmazonTests.AmtuBaum(u, "failed", "outgoing", "processingreports", "reports", "sent", "temp");
-                File.WriteAllText(Path.Combine(strBasis, "production", "reports", "bericht.xml"), AmazonTests.Bestellbericht);
+                // Nachrichten 3 und 2: ein Feed, der die Nachrichten des Berichts weiterzählte, bräche ab
+                File.WriteAllText(Path.Combine(strBasis, "production", "reports", "bericht.xml"), AmazonTests.Bestellbericht.Replace("<MessageID>1</MessageID>", "<MessageID>3</MessageID>"));
                 File.WriteAllText(Path.Combine(strBasis, "production", "processingreports", "status.xml"), AmazonTests.Verarbeitungsbericht);
                 u.Sql("insert into KUNDEN (Nummer, Name, Plz) values ('10001', 'Anna Muster', '10115');" +
                       "insert into ART (Artikelnummer, Bezeichnung, EAN, ShopAktiv, SSVerkauf) values ('A1', 'Apfel', '4001', 1, '1'), ('B2', 'Birne', '4002', 1, '1');" +
@@ -116,7 +117,16 @@ namespace WelviTix.Tests
 
                 Assert.Equal(new[] { "302-1", "302-2" }, SelectlineTests.Lesen("select IhrAuftrag from BELEG order by IhrAuftrag").Select(b => b["IhrAuftrag"]).ToArray());
                 Assert.Equal("10001", SelectlineTests.Lesen("select Adressnummer from BELEG where IhrAuftrag='302-1'")[0]["Adressnummer"]);
-                Assert.Equal(3, Directory.GetFiles(Path.Combine(strBasis, "production", "outgoing")).Length);
+                string[] arrFeeds = Directory.GetFiles(Path.Combine(strBasis, "production", "outgoing"));
+                Assert.Equal(3, arrFeeds.Length);
+                Amazon.Amazon lesen = new Amazon.Amazon();
+                foreach (string strFeed in arrFeeds)
+                {
+                    lesen.Read(strFeed);
+                    Assert.Equal("M_WELVITIX", lesen.Envelope.Header.MerchantIdentifier);
+                    Assert.Equal(new[] { "1", "2" }, lesen.Envelope.Message.Select(m => m.MessageID).ToArray());
+                    Assert.All(lesen.Envelope.Message, m => Assert.Equal(lesen.Envelope.MessageType.ToString(), m.Item.GetType().Name));
+                }
             }
         }
 

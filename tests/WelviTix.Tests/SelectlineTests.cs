@@ -179,8 +179,10 @@ namespace WelviTix.Tests
             "insert into ARKALK (Artikelnummer, Kalkschema, ESPreis, AufschlagES, Listenpreis, AutoPreisTyp, RundungTyp) values ('A1', '', 8, 25, 20, -1, 0), ('B2', 'K1', 10, 0, 30, 1, 0);" +
             "insert into KALKULAT (Nummer, PreisTyp, RundungsTyp, KWert3) values ('K1', 1, 0, 10);" +
             "insert into GRUPPEN values ('PG', '1', 'BRUTTO', 'Endkunde'), ('PG', '3', '', 'Händler');" +
+            // der Preis ohne BisDatum gilt wie in Selectline unbegrenzt
+            "insert into ARPREIS (Artikelnummer, Preistyp, TypNummer, Preis, Kalkulationswert, VonDatum, Steuertyp, Mengenstaffel, Menge) values ('A1', 'G', '3', 12, 0, '2020-01-01T00:00:00', 'N', '', 0);" +
             "insert into ARPREIS (Artikelnummer, Preistyp, TypNummer, Preis, Kalkulationswert, VonDatum, BisDatum, Steuertyp, Mengenstaffel, Menge) values " +
-            "('A1', 'G', '3', 12, 0, '2020-01-01T00:00:00', '1899-12-30T00:00:00', 'N', '', 0), ('A1', 'G', '3', 11, 0, '2020-01-01T00:00:00', '1899-12-30T00:00:00', 'N', '', 10), " +
+            "('A1', 'G', '3', 11, 0, '2020-01-01T00:00:00', '1899-12-30T00:00:00', 'N', '', 10), " +
             "('B2', 'G', '', 0, 0, '2020-01-01T00:00:00', '1899-12-30T00:00:00', 'N', '', 0);" +
             "insert into MENGRABP values ('MS1', 5, -3);" +
             "insert into ARTALTER values ('A1', 'ZH', 'B2'); insert into ZUBEHOER values ('A1', 'C3', 1);" +

@@ -143,6 +143,11 @@ namespace WelviTix.Amazon
             }
             catch (Exception e)
             {
+                // ein nicht lesbarer Bericht bringt keine Nachrichten, auch nicht die des vorigen
+                envelope = new AmazonEnvelope();
+                envelope.Header = header;
+                envelope.Message = new AmazonEnvelopeMessage[0];
+                messages.Clear();
                 Console.WriteLine("Deserialization Exception: {0}", e.Message);     // Deserialisierungsfehler
                 Console.WriteLine("Deserialization InnerException: {0}", e.InnerException);    // Deserialisierungsfehler
             }
