@@ -234,6 +234,7 @@ namespace WelviTix.Tests
                     if (amtu != null)
                     {
                         amtu.Kill();
+                        amtu.WaitForExit();
                     }
                 }
             }

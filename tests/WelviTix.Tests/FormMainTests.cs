@@ -113,6 +113,7 @@ namespace WelviTix.Tests
                 finally
                 {
                     amtu.Kill();
+                    amtu.WaitForExit();
                 }
 
                 Assert.Equal(new[] { "302-1", "302-2" }, SelectlineTests.Lesen("select IhrAuftrag from BELEG order by IhrAuftrag").Select(b => b["IhrAuftrag"]).ToArray());
