@@ -198,7 +198,16 @@ namespace WelviTix
             }
             // die Feeds bekommen ihren eigenen Umschlag, nicht den zuletzt gelesenen Bericht
             konverter.Amazon = NeuesAmazon();
-            konverter.Artikel(artikelListe);
+            try
+            {
+                konverter.Artikel(artikelListe);
+            }
+            catch (Exception ex)
+            {
+                // ein nicht geschriebener Feed: die Artikel gelten nicht als übertragen
+                Ausgabe("Amazon-Feed nicht geschrieben: " + ex.Message);
+                return false;
+            }
 
             konverter.Report();
             return true;

@@ -102,7 +102,12 @@ namespace WelviTix.Tests
                 string strKaputt = Path.Combine(strBasis, "production", "reports", "kaputt.xml");
                 File.WriteAllText(strKaputt, Bestellbericht.Substring(0, 500));
                 Assert.Empty(konverter.Beleg());
-                Assert.True(File.Exists(strKaputt + ".fin"));
+                Assert.False(File.Exists(strKaputt + ".fin"));
+                Assert.True(File.Exists(Path.Combine(strBasis, "production", "failed", "kaputt.xml")));
+
+                // doppelte MessageIDs: der Bericht wird trotzdem ganz gelesen
+                File.WriteAllText(Path.Combine(strBasis, "production", "reports", "doppelt.xml"), Bestellbericht.Replace("<MessageID>2</MessageID>", "<MessageID>1</MessageID>"));
+                Assert.Equal(2, konverter.Beleg().Count);
             }
         }
 
@@ -139,7 +144,10 @@ namespace WelviTix.Tests
                 konverter.Artikel(new List<Daten.Daten>());
                 Assert.Empty(Directory.GetFiles(strAusgang));
 
-                konverter.Artikel(new List<Daten.Daten> { NeuerArtikel("A1", "4001", "G1"), NeuerArtikel("B2", "", "G1"), NeuerArtikel("C3", "4003", "L") });
+                // C3 ohne deutschen Text
+                List<Daten.Daten> artikelListe = new List<Daten.Daten> { NeuerArtikel("A1", "4001", "G1"), NeuerArtikel("B2", "", "G1"), NeuerArtikel("C3", "4003", "L") };
+                artikelListe[2].GetDaten("Text").AddAttribut("Sprache", "en");
+                konverter.Artikel(artikelListe);
 
                 string[] arrDateien = Directory.GetFiles(strAusgang).OrderBy(d => d).ToArray();
                 Assert.Equal(new[] { "InventoryFeed", "PriceFeed", "ProductFeed" }, arrDateien.Select(d => Path.GetFileName(d).Substring(0, Path.GetFileName(d).IndexOf("Feed") + 4)).ToArray());
@@ -156,6 +164,7 @@ namespace WelviTix.Tests
                 Assert.Null(produkt.DescriptionData.Description);
                 Assert.Equal("Obsthof", produkt.DescriptionData.Manufacturer);
                 Assert.Equal("M_WELVITIX", lesen.Envelope.Header.MerchantIdentifier);
+                Assert.Null(((AMWS.Envelope.Product)lesen.Envelope.Message[1].Item).DescriptionData.Title);
 
                 lesen.Read(arrDateien[1]);
                 Assert.Equal(3, lesen.Envelope.Message.Length);
@@ -174,6 +183,10 @@ namespace WelviTix.Tests
                 string strLoeschen = Directory.GetFiles(strAusgang).Except(arrDateien).Single();
                 lesen.Read(strLoeschen);
                 Assert.Equal(AMWS.Envelope.AmazonEnvelopeMessageOperationType.Delete, lesen.Envelope.Message[0].OperationType);
+
+                // ohne Ausgangsordner wird kein Feed geschrieben, und der Aufrufer erfährt es
+                Directory.Delete(strAusgang, true);
+                Assert.ThrowsAny<Exception>(() => konverter.Artikel(artikelListe));
             }
         }
 

@@ -182,6 +182,11 @@ namespace WelviTix.Tests
 
                 Assert.Equal("?pExtension=welvitix3&pBenutzer=admin&pDatei=artikel_A1.xml.gz&pDebug=0", strAnfrage);
                 Assert.Equal(boolFehler, ftp.Fehler);
+
+                // ohne erreichbaren Webservice ebenfalls
+                Ftp ohneServer = new Ftp();
+                ohneServer.Webservice("artikel_A1.xml.gz");
+                Assert.True(ohneServer.Fehler);
             }
         }
     }

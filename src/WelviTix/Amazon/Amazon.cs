@@ -93,7 +93,6 @@ namespace WelviTix.Amazon
         {
             envelope.Message = new AmazonEnvelopeMessage[messages.Count];
             messages.Values.CopyTo(envelope.Message, 0);
-            messages.Clear();
 
             // Serializing - Serialisierung
             XmlSerializer SerializerObj = new XmlSerializer(typeof(AmazonEnvelope));
@@ -114,35 +113,44 @@ namespace WelviTix.Amazon
                 attribute.Value = "amzn-envelope.xsd";
                 xmlDoc.DocumentElement.SetAttributeNode(attribute);
                 xmlDoc.Save(Path.Combine(amtuBaseDir, amtuProductionDir + amtuOutgoingDir + fileName));
+                messages.Clear();
             }
             catch (Exception e)
             {
                 Console.WriteLine("Serialization Exception: {0}", e.Message);       // Serialisierungsfehler
                 Console.WriteLine("Serialization InnerException: {0}", e.InnerException);      // Serialisierungsfehler
+                // der Feed ist nicht geschrieben, der Aufrufer erfährt es
+                throw;
             }
         }
 
-        public void Read(string fileName)
+        public bool Read(string fileName)
         {
             XmlSerializer SerializerObj = new XmlSerializer(typeof(AmazonEnvelope));
+            TextReader ReadFileStream = null;
 
             try
             {
                 // Reading the XML document - Lesen eines XML-Dokumentes
-                TextReader ReadFileStream = new StreamReader(fileName);
+                ReadFileStream = new StreamReader(fileName);
 
                 envelope = (AmazonEnvelope)SerializerObj.Deserialize(ReadFileStream);
 
                 messages.Clear();
                 foreach (AmazonEnvelopeMessage msg in envelope.Message)
                 {
-                    messages.Add(msg.MessageID, msg);
+                    messages[msg.MessageID] = msg;
                 }
 
                 ReadFileStream.Close();
+                return true;
             }
             catch (Exception e)
             {
+                if (ReadFileStream != null)
+                {
+                    ReadFileStream.Close();
+                }
                 // ein nicht lesbarer Bericht bringt keine Nachrichten, auch nicht die des vorigen
                 envelope = new AmazonEnvelope();
                 envelope.Header = header;
@@ -150,6 +158,7 @@ namespace WelviTix.Amazon
                 messages.Clear();
                 Console.WriteLine("Deserialization Exception: {0}", e.Message);     // Deserialisierungsfehler
                 Console.WriteLine("Deserialization InnerException: {0}", e.InnerException);    // Deserialisierungsfehler
+                return false;
             }
         }
 
@@ -199,8 +208,13 @@ namespace WelviTix.Amazon
 
                 if (files.Length > 0)
                 {
-                    Read(files[0]);
-                    if (Convert.ToBoolean(Kommandozeile.getArg("debug", false)))
+                    if (!Read(files[0]))
+                    {
+                        // ein nicht lesbarer Bericht gilt nicht als erledigt: er kommt in den Ordner failed
+                        log.ErrorFormat("Bericht nicht lesbar: {0}", files[0]);
+                        File.Move(files[0], Path.Combine(amtuBaseDir, amtuProductionDir + amtuFailedDir + Path.GetFileName(files[0])));
+                    }
+                    else if (Convert.ToBoolean(Kommandozeile.getArg("debug", false)))
                     {
                         File.Move(files[0], files[0] + ".fin");
                     }

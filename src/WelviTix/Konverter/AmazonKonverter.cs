@@ -216,9 +216,9 @@ namespace WelviTix.Konverter
                 product.DescriptionData = new AMWS.Envelope.ProductDescriptionData();
                 AMWS.Envelope.ProductDescriptionData description = product.DescriptionData;
                 // Title and description come from the German text data, and empty strings become
-                // null through NullIfEmpty.
-                description.Title = Funktionen.NullIfEmpty(artikel.GetDaten("Text", "Sprache", "de").GetWert("Bezeichnung"));
-                description.Description = Funktionen.NullIfEmpty(artikel.GetDaten("Text", "Sprache", "de").GetWert("Langtext"));
+                // null through NullIfEmpty; without German text data both stay null.
+                description.Title = Funktionen.NullIfEmpty(artikel.GetDaten("Text", "Sprache", "de")?.GetWert("Bezeichnung"));
+                description.Description = Funktionen.NullIfEmpty(artikel.GetDaten("Text", "Sprache", "de")?.GetWert("Langtext"));
                 description.Manufacturer = Funktionen.NullIfEmpty(artikel.GetWert("Hersteller"));
             }
             amazon.Write();

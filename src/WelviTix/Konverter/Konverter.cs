@@ -209,10 +209,11 @@ namespace WelviTix.Konverter
 				return;
 			}
 			
+			FileStream infile = null;
 			try
 			{
 				byte[] buffer;
-				FileStream infile = new FileStream(filename, FileMode.Open);
+				infile = new FileStream(filename, FileMode.Open);
 
 				GZipStream decompress = new GZipStream(infile, CompressionMode.Decompress);
 
@@ -267,6 +268,13 @@ namespace WelviTix.Konverter
 				// Log-Ausgabe beim Verbose
 				log.Debug("gunzip: You must provide parameters for MyGZIP.");
 			}
+			finally
+			{
+				if (infile != null)
+				{
+					infile.Close();
+				}
+			}
 		}
 
 		/// <summary>
@@ -278,6 +286,7 @@ namespace WelviTix.Konverter
 		/// <param name="filename"></param>
 		protected void encrypt(string filename)
 		{
+			FileStream outfile = null;
 			try
 			{
 				byte[] buffer;
@@ -288,7 +297,7 @@ namespace WelviTix.Konverter
 				infile.Close();
 
 				// Schreibe die verschluesselte Datei
-				FileStream outfile = new FileStream(filename + ".encrypt", FileMode.Create);
+				outfile = new FileStream(filename + ".encrypt", FileMode.Create);
 
 				// Verschluesselung einrichten
 				TripleDESCryptoServiceProvider objDES = new TripleDESCryptoServiceProvider();
@@ -323,6 +332,13 @@ namespace WelviTix.Konverter
 			{
 				log.DebugFormat("encrypt: A file access error occurred: {0}", e.Message);
 			}
+			finally
+			{
+				if (outfile != null)
+				{
+					outfile.Close();
+				}
+			}
 		}
 
 		/// <summary>
@@ -339,6 +355,7 @@ namespace WelviTix.Konverter
 				return;
 			}
 
+			FileStream infile = null;
 			try
 			{
 				byte[] buffer;
@@ -356,7 +373,7 @@ namespace WelviTix.Konverter
 				objDES.Padding = PaddingMode.PKCS7;
 
 				// Lese die zu entschluesselnde Datei ein
-				FileStream infile = new FileStream(filename, FileMode.Open);
+				infile = new FileStream(filename, FileMode.Open);
 
 				CryptoStream decrypt = new CryptoStream(infile, objDES.CreateDecryptor(), CryptoStreamMode.Read);
 
@@ -378,6 +395,13 @@ namespace WelviTix.Konverter
 			catch(System.UnauthorizedAccessException e)
 			{
 				log.DebugFormat("decrypt: A file access error occurred: {0}", e.Message);
+			}
+			finally
+			{
+				if (infile != null)
+				{
+					infile.Close();
+				}
 			}
 		}
 

@@ -42,6 +42,7 @@ namespace WelviTix.Konverter
         {
             // Any exception, including a malformed date or a duplicate field name, is logged at
             // debug level and turns the result into null. In that case the file is not deleted.
+            XmlReader xmlDaten = null;
             try
             {
                 //Entschlüsselt Datei
@@ -56,7 +57,7 @@ namespace WelviTix.Konverter
                 xmlSettings.IgnoreComments = true;
 
                 //Lädt die Belegdaten aus der Datei
-                XmlReader xmlDaten = XmlReader.Create(Pfad, xmlSettings);
+                xmlDaten = XmlReader.Create(Pfad, xmlSettings);
                 //Erzeuge neuen Beleg
                 oBeleg = new Daten.Beleg();
                 //Lese den Inhalt der Datei)
@@ -81,6 +82,13 @@ namespace WelviTix.Konverter
             catch ( Exception eX ) 
             {
                 log.DebugFormat( "Beleg: {0}",eX.Message );
+            }
+            finally
+            {
+                if (xmlDaten != null)
+                {
+                    xmlDaten.Close();
+                }
             }
             return null;
         }
@@ -296,9 +304,9 @@ namespace WelviTix.Konverter
             XmlWriterSettings settings = new XmlWriterSettings();
             settings.Indent = true;
 
+            FileStream fs = null;
             try
             {
-                FileStream fs;
                 StreamWriter sw = null;
                 // FileMode.Create overwrites an existing file at Pfad.
                 fs = System.IO.File.Open(Pfad, System.IO.FileMode.Create);
@@ -351,6 +359,13 @@ namespace WelviTix.Konverter
             catch (Exception eX)
             {
                 log.DebugFormat("wrtie: {0}", eX.Message);
+            }
+            finally
+            {
+                if (fs != null)
+                {
+                    fs.Close();
+                }
             }
         }
 

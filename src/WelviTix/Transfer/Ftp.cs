@@ -302,7 +302,10 @@ namespace WelviTix.Transfer
 
 		void oFtp_Closed(object sender, EventArgs e)
 		{
-			this.b( sender, e ) ;		
+			if (this.b != null)
+			{
+				this.b( sender, e ) ;		
+			}
 		}
 	}
 }

@@ -100,13 +100,13 @@ namespace WelviTix.Transfer
 			catch (WebException e)
 			{
 				// handle unsuccessful requests
-				log.DebugFormat("This program is expected to throw WebException on successful run: {0}", e.Message);
+				log.ErrorFormat("Webservice: {0}", e.Message);
 				if (e.Status == WebExceptionStatus.ProtocolError)
 				{
 					log.ErrorFormat("Status Code : {0}", Convert.ToInt32(((HttpWebResponse)e.Response).StatusCode));
 					log.ErrorFormat("Status Description : {0}", ((HttpWebResponse)e.Response).StatusDescription);
-					this.Fehler = true;
 				}
+				this.Fehler = true;
 			}
 			catch (Exception e)
 			{
