@@ -32,6 +32,7 @@ namespace WelviTix
         private void Initialisiere()
         {
             arrSelect.Clear();
+            arrFunktion.Clear();
             arrFrom.Clear();
             arrJoin.Clear();
             arrWhere.Clear();

@@ -147,6 +147,39 @@ namespace WelviTix.Tests
         }
 
         [Fact]
+        public void AddBelegLegtBeiFehlerhafterKundenerkennungKeinenKundenAn()
+        {
+            using (Umgebung u = new Umgebung())
+            {
+                u.Optionen("BelegKundenerkennung", "KUNDEN.Name='{Name}' and KUNDEN.Postleitzahl='{Plz}'");
+                u.Sql("insert into KUNDEN (Nummer, Name, Plz) values ('10001', 'Muster', '12345');" +
+                      "insert into ART (Artikelnummer, Bezeichnung) values ('A1', 'Apfel');");
+                Selectline selectline = Verbinden();
+
+                Assert.False(selectline.AddBeleg(NeuerBeleg("Muster", "A1")));
+                Assert.True(selectline.Fehler);
+                Assert.Single(Lesen("select * from KUNDEN"));
+                Assert.Empty(Lesen("select * from BELEG"));
+            }
+        }
+
+        [Fact]
+        public void AddBelegMitVergebenerNachfolgenummerLegtKeinenKundenAn()
+        {
+            using (Umgebung u = new Umgebung("-kdnrermittlung=manuell"))
+            {
+                // die letzte Nummer ist als Text 9, ihr Nachfolger 10 ist schon vergeben
+                u.Sql("insert into KUNDEN (Nummer, Name) values ('9', 'Neun'), ('10', 'Zehn');" +
+                      "insert into ART (Artikelnummer, Bezeichnung) values ('A1', 'Apfel');");
+                Selectline selectline = Verbinden();
+
+                Assert.ThrowsAny<Exception>(() => selectline.AddBeleg(NeuerBeleg("Neukunde", "A1")));
+                Assert.Equal(2, Lesen("select * from KUNDEN").Count);
+                Assert.Empty(Lesen("select * from BELEG"));
+            }
+        }
+
+        [Fact]
         public void AddBelegNimmtFehlerartikelOderUeberspringtPosition()
         {
             using (Umgebung u = new Umgebung())

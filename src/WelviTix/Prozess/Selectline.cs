@@ -261,6 +261,7 @@ namespace WelviTix.Prozess
                 catch
                 {
                     this.SelectlineBeenden();
+                    return false;
                 }
             }
             return true;
@@ -287,7 +288,7 @@ namespace WelviTix.Prozess
             SortedList<string, object> properties = new SortedList<string, object>();
             for (int i = 0; i < belegArten.Count; i++)
             {
-                properties.Clear();
+                properties = new SortedList<string, object>();
                 belegArt = belegArten.get_BelegTyp(i);
                 properties["AdressBlobKey"] = belegArt.AdressBK;
                 properties["BelegAuswer"] = belegArt.AuswertKennzeichen;
@@ -329,7 +330,7 @@ namespace WelviTix.Prozess
             while (!q.EoF())
             {
                 belegtyp = SelectlineGetField(ref q, "BELARTEN", "Belegtyp").ToString();
-                properties.Clear();
+                properties = new SortedList<string, object>();
 
                 foreach (KeyValuePair<string, string> pair in fields)
                 {
@@ -438,6 +439,7 @@ namespace WelviTix.Prozess
             {
                 log.ErrorFormat("SQL Kundenfilter fehlerhaft: {0}", strSql);
                 this.Fehler = true;
+                result = -1;
             }
 
             if (result == 1)
@@ -448,7 +450,7 @@ namespace WelviTix.Prozess
             {
                 kunde = Option.GetOption(@"BelegFehlerKunde");
             }
-            else
+            else if (result != -1)
             {
                 if (Convert.ToString(Kommandozeile.getArg("kdnrermittlung", "auto")) == "manuell")
                 {
@@ -893,6 +895,7 @@ namespace WelviTix.Prozess
 
                 q.Next();
             }
+            q.CloseSql();
         }
 
         private void GetArtikelZubehoer(ref WelviTix.Daten.Daten varArtikel)
@@ -927,6 +930,7 @@ namespace WelviTix.Prozess
                 varArtikel.AddDaten(new WelviTix.Daten.Daten("Zubehoer", this.SelectlineGetField(ref q, "ARTALTER", "AlternativArtikel")));
                 q.Next();
             }
+            q.CloseSql();
 
         }
         private void GetArtikelZubehoer_10(ref WelviTix.Daten.Daten varArtikel)
@@ -964,6 +968,7 @@ namespace WelviTix.Prozess
                     accessoires.Add(this.SelectlineGetField(ref q, "ZUBEHOER", "ArtArtikelnummer"));
                     q.Next();
                 }
+                q.CloseSql();
                 accessoireText = varArtikel.GetAttribut("Gruppe");
                 accessoireText = accessoireText.Replace(" ", "");
                 gruppe.AddRange(accessoireText.Split(','));
@@ -1027,6 +1032,7 @@ namespace WelviTix.Prozess
                 }
                 q.Next();
             }
+            q.CloseSql();
         }
 
         private void GetArtikelPreise(ref WelviTix.Daten.Daten varArtikel)
@@ -1163,6 +1169,7 @@ namespace WelviTix.Prozess
                 arrGruppe.Add(strGruppe, (strZusatz == "BRUTTO"));
                 qGruppe.Next();
             }
+            qGruppe.CloseSql();
 
             arrKalkulation["LP"] = oXFakt.Listenpreis(strArtikelnummer);
             if (varArtikel.GetAttribut("Stueckliste") != "K")
@@ -1615,6 +1622,7 @@ namespace WelviTix.Prozess
             {
                 varText.AddDaten(new WelviTix.Daten.Daten("Zusatztext", this.SelectlineGetField(ref q, "ART", Option.GetOption(@"SelectlineZusatz"))));
             }
+            q.CloseSql();
 
             // oberflächenbezogene Langtext bestimmen
             if (Option.GetOption(@"SelectlineLangtext") != "")
@@ -1629,6 +1637,7 @@ namespace WelviTix.Prozess
                 {
                     varText.AddDaten(new WelviTix.Daten.Daten("Langtext", q.GetField("TEXT_TEXT")));
                 }
+                q.CloseSql();
             }
 
             if (Option.GetOption(@"SelectlineKurztext") != "")
@@ -1643,6 +1652,7 @@ namespace WelviTix.Prozess
                 {
                     varText.AddDaten(new WelviTix.Daten.Daten("Kurztext", q.GetField("TEXT_TEXT")));
                 }
+                q.CloseSql();
             }
 
             // Sprachspezifische Texte bestimmen
@@ -1684,6 +1694,7 @@ namespace WelviTix.Prozess
                 {
                     varText.AddDaten(new WelviTix.Daten.Daten("Kurztext", q.GetField("ARTBEZ_" + Option.GetOption(@"SelectlineKurztextSprache"))));
                 }
+                q.CloseSql();
 
             }
         }
@@ -2314,6 +2325,7 @@ namespace WelviTix.Prozess
         {
             XFakt.OleTable oTabelle = null;
             string strNachfolger = "";
+            string strVersuch = null;
             ArrayList arrIdentNeu = new ArrayList();
             SortedList arrZiffern = new SortedList();
             SortedList arrGrossbuchstaben = new SortedList();
@@ -2343,6 +2355,8 @@ namespace WelviTix.Prozess
             {
                 try
                 {
+                    strNachfolger = "";
+                    arrIdentNeu.Clear();
                     string strKey = oTabelle.LastKey().ToString();
                     log.DebugFormat("Tabelle {0}, Lastkey {1}", strTabelle, strKey);
                     char[] strString = strKey.ToCharArray();
@@ -2407,6 +2421,12 @@ namespace WelviTix.Prozess
                 }
                 catch
                 {
+                    // derselbe Nachfolger scheitert erneut: nicht endlos wiederholen
+                    if (strNachfolger == strVersuch)
+                    {
+                        throw;
+                    }
+                    strVersuch = strNachfolger;
                 }
             }
         }
@@ -2645,7 +2665,7 @@ namespace WelviTix.Prozess
                 
             }
 
-            return dt.ToString(@"MM\/dd\/yyyy hh:mm:ss tt");
+            return dt.ToString(@"MM\/dd\/yyyy hh:mm:ss tt", CultureInfo.InvariantCulture);
         }
         private class DateTimeAbsteigend : IComparer
         {
