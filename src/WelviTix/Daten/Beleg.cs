@@ -10,7 +10,7 @@ namespace WelviTix.Daten
 	/// </summary>
 	public class Beleg : Daten
 	{
-		private DateTime strDatum;
+		private DateTime dateDatum;
 		private String strId;
 		private String strUnserZeichen;
 		private String strIhrZeichen;
@@ -41,8 +41,8 @@ namespace WelviTix.Daten
 		}
 		public DateTime Datum
 		{
-			get { return strDatum; }
-			set { strDatum=value; }
+			get { return dateDatum; }
+			set { dateDatum=value; }
 		}
 		public String Id
 		{

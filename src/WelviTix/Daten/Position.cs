@@ -14,7 +14,7 @@ namespace WelviTix.Daten
 		private double dblMenge;
 		private double dblEinzelpreis;
 		private String strRabatt;
-		private double strGesamtpreis;
+		private double dblGesamtpreis;
 		private String strSteuer;
 		private String strPreistyp;
 		private double dblGewicht;
@@ -57,8 +57,8 @@ namespace WelviTix.Daten
 		}
 		public Double Gesamtpreis
 		{
-			get { return strGesamtpreis; }
-			set { strGesamtpreis=value; }
+			get { return dblGesamtpreis; }
+			set { dblGesamtpreis=value; }
 		}
 		public Double Gewicht
 		{

@@ -16,7 +16,7 @@ namespace WelviTix.Transfer
 		private static readonly ILog log = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 		private FTPConnection oFtp;
 		private String strPfad;
-		private EventHandler b;
+		private EventHandler closedHandler;
 		private bool boolAktiv;
 		int retryCount;
 		private const int RETRY_COUNT = 3;
@@ -24,8 +24,8 @@ namespace WelviTix.Transfer
 
 		public event EventHandler Closed
 		{
-			add    { b += value ; }
-			remove { b -= value ; }
+			add    { closedHandler += value ; }
+			remove { closedHandler -= value ; }
 		}
 
 		private String strUpload = "up/";
@@ -302,9 +302,9 @@ namespace WelviTix.Transfer
 
 		void oFtp_Closed(object sender, EventArgs e)
 		{
-			if (this.b != null)
+			if (this.closedHandler != null)
 			{
-				this.b( sender, e ) ;		
+				this.closedHandler( sender, e ) ;		
 			}
 		}
 	}
