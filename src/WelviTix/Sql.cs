@@ -146,8 +146,7 @@ namespace WelviTix
 
         public string GetSql(string strDistinct)
         {
-            string str = "";
-            str = $"{GetSelect(strDistinct)} {GetFrom()} {GetJoin()} {GetWhere()} {GetOrder()}";
+            string str = $"{GetSelect(strDistinct)} {GetFrom()} {GetJoin()} {GetWhere()} {GetOrder()}";
             log.DebugFormat("SQL: {0}", str);
             Initialisiere();
             return str;
@@ -156,15 +155,14 @@ namespace WelviTix
         public string GetSelect(string strDistinct)
         {
             string str = "";
-            string str2 = "";
             ArrayList arr = new ArrayList();
             for (int i = 0; i < arrSelect.Count; i++)
             {
                 string key = Convert.ToString(arrSelect.GetKey(i));
                 foreach (string feld in (ArrayList)arrSelect[key])
                 {
-                    str2 = $"{key}_{feld}";
-                    arr.Add($"{key}.\"{feld}\" as {str2.Substring(0, Math.Min(str2.Length, cintMaxAliasLaenge))}");
+                    string strAlias = $"{key}_{feld}";
+                    arr.Add($"{key}.\"{feld}\" as {strAlias.Substring(0, Math.Min(strAlias.Length, cintMaxAliasLaenge))}");
                 }
                 if (!arrFrom.Contains(key))
                 {
@@ -173,14 +171,14 @@ namespace WelviTix
             }
             for (int j = 0; j < arrFunktion.Count; j++)
             {
-                string str4 = Convert.ToString(arrFunktion.GetKey(j));
-                foreach (string text2 in (ArrayList)arrFunktion[str4])
+                string key = Convert.ToString(arrFunktion.GetKey(j));
+                foreach (string strFunktion in (ArrayList)arrFunktion[key])
                 {
-                    arr.Add(text2);
+                    arr.Add(strFunktion);
                 }
-                if (!arrFrom.Contains(str4))
+                if (!arrFrom.Contains(key))
                 {
-                    arrFrom.Add(str4);
+                    arrFrom.Add(key);
                 }
             }
             if (arr.Count > 0)
