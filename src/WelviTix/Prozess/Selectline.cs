@@ -101,13 +101,11 @@ namespace WelviTix.Prozess
 
         public static string _SelectlineInfo()
         {
-            Assembly oAss = Assembly.GetAssembly((typeof(XFakt.AppClass)));
-            GuidAttribute att = (GuidAttribute)Attribute.GetCustomAttribute(oAss, typeof(GuidAttribute));
-            System.Runtime.InteropServices.TypeLibVersionAttribute v = (TypeLibVersionAttribute)Attribute.GetCustomAttribute(oAss, typeof(System.Runtime.InteropServices.TypeLibVersionAttribute));
+            Assembly oAssembly = Assembly.GetAssembly(typeof(XFakt.AppClass));
+            GuidAttribute attGuid = (GuidAttribute)Attribute.GetCustomAttribute(oAssembly, typeof(GuidAttribute));
+            TypeLibVersionAttribute attVersion = (TypeLibVersionAttribute)Attribute.GetCustomAttribute(oAssembly, typeof(TypeLibVersionAttribute));
 
-            string file = Funktionen.GetTypeLibPath(att.Value, (UInt16)v.MajorVersion, (UInt16)v.MinorVersion, 0);
-
-            return file;
+            return Funktionen.GetTypeLibPath(attGuid.Value, (UInt16)attVersion.MajorVersion, (UInt16)attVersion.MinorVersion, 0);
         }
 
         public static string SelectlineInfo()
@@ -207,12 +205,12 @@ namespace WelviTix.Prozess
 
         private void LiesOptionen()
         {
-            ArrayList ar = new ArrayList();
+            ArrayList names = new ArrayList();
             this.optionen.Clear();
-            ar.Add("System.Version.Hauptversion");
-            ar.Add("System.Version.Unterversion1");
-            ar.Add("System.Version.Unterversion2");
-            string opt = Funktionen.Implode("\n", ar);
+            names.Add("System.Version.Hauptversion");
+            names.Add("System.Version.Unterversion1");
+            names.Add("System.Version.Unterversion2");
+            string opt = Funktionen.Implode("\n", names);
             oXFakt.LiesOptionen(ref opt);
             string[] rows = Regex.Split(opt, "[\r\n]+");
 
@@ -220,8 +218,8 @@ namespace WelviTix.Prozess
             {
                 if (row.Length != 0)
                 {
-                    string[] key = row.Split(new char[] { ';' });
-                    this.optionen.Add(key[0], key[1]);
+                    string[] parts = row.Split(new char[] { ';' });
+                    this.optionen.Add(parts[0], parts[1]);
                 }
             }
         }
@@ -345,12 +343,12 @@ namespace WelviTix.Prozess
 
         }
         
-        public string AddKunde(ref Beleg Beleg)
+        public string AddKunde(ref Beleg beleg)
         {
             XFakt.OleTable oKunde;
             SortedList arrDaten = null;
 
-            arrDaten = Beleg.GetAdresse("R").Inhalt;
+            arrDaten = beleg.GetAdresse("R").Inhalt;
 
             oKunde = this.SetNextKey("KU", "Nummer");
             this.SelectlinePutField(oKunde, "Anrede", ref arrDaten);
@@ -379,12 +377,12 @@ namespace WelviTix.Prozess
 
         }
 
-        protected string AddKundeAuto(ref Beleg Beleg)
+        protected string AddKundeAuto(ref Beleg beleg)
         {
             XFakt.OleTable oKunde;
             SortedList arrDaten = null;
 
-            arrDaten = Beleg.GetAdresse("R").Inhalt;
+            arrDaten = beleg.GetAdresse("R").Inhalt;
 
             Dictionary<string, string> data = new Dictionary<string, string>();
             this.addFieldIfExist(ref data, ref arrDaten, "Anrede");
@@ -412,13 +410,13 @@ namespace WelviTix.Prozess
             return newId;
         }
 
-        public string GetKunde(ref Beleg Beleg)
+        public string GetKunde(ref Beleg beleg)
         {
             Sql sql = new Sql();
             string strSql = "";
             XFakt.OleQuery q;
             string kunde = "";
-            this.arrPlatzhalter = Beleg.GetAdresse("R").Inhalt;
+            this.arrPlatzhalter = beleg.GetAdresse("R").Inhalt;
 
             sql.AddSelect("KUNDEN", new string[] { "Nummer" });
 
@@ -454,11 +452,11 @@ namespace WelviTix.Prozess
             {
                 if (Convert.ToString(Kommandozeile.getArg("kdnrermittlung", "auto")) == "manuell")
                 {
-                    kunde = this.AddKunde(ref Beleg);
+                    kunde = this.AddKunde(ref beleg);
                 }
                 else
                 {
-                    kunde = this.AddKundeAuto(ref Beleg);
+                    kunde = this.AddKundeAuto(ref beleg);
                 }
             }
 
@@ -468,7 +466,7 @@ namespace WelviTix.Prozess
             return kunde;
         }
 
-        public bool AddBeleg(Beleg Beleg)
+        public bool AddBeleg(Beleg beleg)
         {
             // Kunde anlegen; falls nicht vorhanden
             string strAdresse;
@@ -476,25 +474,25 @@ namespace WelviTix.Prozess
             XFakt.OlePos oPosition = null;
             XFakt.OleTable oAdresse = null;
             bool boolSuccess = false;
-            SortedList arrAdresse = null;
+            SortedList arrInhalt = null;
 
 
             this.Fehler = false;
             if (oXFakt != null && this.strMandant != "")
             {
                 // Kunde ermitteln
-                strAdresse = this.GetKunde(ref Beleg);
+                strAdresse = this.GetKunde(ref beleg);
             
                 if (strAdresse == "")
                 {
-                    log.ErrorFormat("Kunde kann nicht ermittelt bzw. nicht erzeugt werden! (Beleg {0})", Beleg.Nummer);
+                    log.ErrorFormat("Kunde kann nicht ermittelt bzw. nicht erzeugt werden! (Beleg {0})", beleg.Nummer);
                     this.Fehler = true;
                     return false;
                 }
 
 
-                oBeleg = oXFakt.NeuerBelegAuto(Beleg.Typ, "");
-                Beleg.Nummer = Convert.ToString(oBeleg.GetField("Belegnummer"));
+                oBeleg = oXFakt.NeuerBelegAuto(beleg.Typ, "");
+                beleg.Nummer = Convert.ToString(oBeleg.GetField("Belegnummer"));
 
                 try
                 {
@@ -502,7 +500,7 @@ namespace WelviTix.Prozess
                 }
                 catch (Exception ex)
                 {
-                    log.ErrorFormat("Fehler in Beleg: {0} ({1})", Beleg.Nummer, ex.Message);
+                    log.ErrorFormat("Fehler in Beleg: {0} ({1})", beleg.Nummer, ex.Message);
                     this.Fehler = true;
                 }
                 oBeleg.PutField("UnserZeichen", Option.GetOption(@"BelegUnserZeichen"));
@@ -517,30 +515,30 @@ namespace WelviTix.Prozess
                     oBeleg.PutField("Vertreter", Option.GetOption(@"BelegVertreter"));
                 }
 
-                oBeleg.PutField("IhrAuftrag", Beleg.Id);
-                oBeleg.PutField("IhrAuftragVom", Beleg.Datum.Date);
+                oBeleg.PutField("IhrAuftrag", beleg.Id);
+                oBeleg.PutField("IhrAuftragVom", beleg.Datum.Date);
 
-                if (Beleg.GetZahlung() != null && Beleg.GetZahlung().Typ != "")
+                if (beleg.GetZahlung() != null && beleg.GetZahlung().Typ != "")
                 {
-                    oBeleg.SetZahlungsbedingung(Beleg.GetZahlung().Typ);
+                    oBeleg.SetZahlungsbedingung(beleg.GetZahlung().Typ);
                 }
 
-                arrAdresse = Beleg.GetAdresse("R").Inhalt;
+                arrInhalt = beleg.GetAdresse("R").Inhalt;
 
-                oBeleg.PutField("Anrede", arrAdresse["Anrede"]);
-                oBeleg.PutField("Vorname", arrAdresse["Vorname"]);
-                oBeleg.PutField("Name", arrAdresse["Name"]);
-                oBeleg.PutField("Zusatz", arrAdresse["Zusatz"]);
-                oBeleg.PutField("Strasse", arrAdresse["Strasse"]);
-                oBeleg.PutField("Land", arrAdresse["Land"]);
-                oBeleg.PutField("Plz", arrAdresse["Plz"]);
-                oBeleg.PutField("Ort", arrAdresse["Ort"]);
+                oBeleg.PutField("Anrede", arrInhalt["Anrede"]);
+                oBeleg.PutField("Vorname", arrInhalt["Vorname"]);
+                oBeleg.PutField("Name", arrInhalt["Name"]);
+                oBeleg.PutField("Zusatz", arrInhalt["Zusatz"]);
+                oBeleg.PutField("Strasse", arrInhalt["Strasse"]);
+                oBeleg.PutField("Land", arrInhalt["Land"]);
+                oBeleg.PutField("Plz", arrInhalt["Plz"]);
+                oBeleg.PutField("Ort", arrInhalt["Ort"]);
 
-                arrAdresse = null;
+                arrInhalt = null;
 
-                if (Beleg.GetAdresse("L") != null)
+                if (beleg.GetAdresse("L") != null)
                 {
-                    strAdresse = "Q" + Beleg.Typ + Beleg.Nummer;
+                    strAdresse = "Q" + beleg.Typ + beleg.Nummer;
                     oAdresse = (XFakt.OleTable)oXFakt.CreateTable("AD");
                     oAdresse.SetIndex("Adresstypen");
                     if (!oAdresse.FindKey(strAdresse))
@@ -548,40 +546,40 @@ namespace WelviTix.Prozess
                         oAdresse.Append();
                         oAdresse.PutField("Adresstyp", strAdresse);
                     }
-                    arrAdresse = Beleg.GetAdresse("L").Inhalt;
-                    oAdresse.PutField("Anrede", arrAdresse["Anrede"]);
-                    oAdresse.PutField("Vorname", arrAdresse["Vorname"]);
-                    oAdresse.PutField("Name", arrAdresse["Name"]);
-                    oAdresse.PutField("Zusatz", arrAdresse["Zusatz"]);
-                    oAdresse.PutField("Strasse", arrAdresse["Strasse"]);
-                    oAdresse.PutField("Land", arrAdresse["Land"]);
-                    oAdresse.PutField("Plz", arrAdresse["Plz"]);
-                    oAdresse.PutField("Ort", arrAdresse["Ort"]);
-                    arrAdresse = null;
+                    arrInhalt = beleg.GetAdresse("L").Inhalt;
+                    oAdresse.PutField("Anrede", arrInhalt["Anrede"]);
+                    oAdresse.PutField("Vorname", arrInhalt["Vorname"]);
+                    oAdresse.PutField("Name", arrInhalt["Name"]);
+                    oAdresse.PutField("Zusatz", arrInhalt["Zusatz"]);
+                    oAdresse.PutField("Strasse", arrInhalt["Strasse"]);
+                    oAdresse.PutField("Land", arrInhalt["Land"]);
+                    oAdresse.PutField("Plz", arrInhalt["Plz"]);
+                    oAdresse.PutField("Ort", arrInhalt["Ort"]);
+                    arrInhalt = null;
                     oAdresse.Post();
                 }
 
-                if (Beleg.Preisgruppe != "")
+                if (beleg.Preisgruppe != "")
                 {
-                    if (Beleg.Preisgruppe == "L")
+                    if (beleg.Preisgruppe == "L")
                     {
                         oBeleg.SetPreisgruppe("0");
                     }
                     else
                     {
-                        oBeleg.SetPreisgruppe(Beleg.Preisgruppe.Substring(1, 1));
+                        oBeleg.SetPreisgruppe(beleg.Preisgruppe.Substring(1, 1));
                     }
                 }
 
-                if (Beleg.Preistyp != "")
+                if (beleg.Preistyp != "")
                 {
-                    oBeleg.SetPreistyp(Beleg.Preistyp);
+                    oBeleg.SetPreistyp(beleg.Preistyp);
                 }
 
-                if (Beleg.GetDaten("Frei") != null)
+                if (beleg.GetDaten("Frei") != null)
                 {
-                    arrAdresse = Beleg.GetDaten("Frei").Inhalt;
-                    foreach (DictionaryEntry Feld in arrAdresse)
+                    arrInhalt = beleg.GetDaten("Frei").Inhalt;
+                    foreach (DictionaryEntry Feld in arrInhalt)
                     {
                         try
                         {
@@ -620,21 +618,21 @@ namespace WelviTix.Prozess
                 }
 
                 oBeleg.Save();
-                oBeleg = oXFakt.EditBeleg(Beleg.Typ, Beleg.Nummer);
+                oBeleg = oXFakt.EditBeleg(beleg.Typ, beleg.Nummer);
 
-                foreach (Position Position in Beleg.Positionen)
+                foreach (Position position in beleg.Positionen)
                 {
-                    arrAdresse = Position.Inhalt;
+                    arrInhalt = position.Inhalt;
 
-                    oPosition = oBeleg.CreatePos(Position.Typ);
+                    oPosition = oBeleg.CreatePos(position.Typ);
 
                     try
                     {
-                        oPosition.SetArtikel(Convert.ToString(arrAdresse["Nummer"]));
+                        oPosition.SetArtikel(Convert.ToString(arrInhalt["Nummer"]));
                     }
                     catch (Exception ex)
                     {
-                        log.WarnFormat("Artikel nicht vorhanden: {0} ({1})", arrAdresse["Nummer"], ex.Message);
+                        log.WarnFormat("Artikel nicht vorhanden: {0} ({1})", arrInhalt["Nummer"], ex.Message);
                         try
                         {
                             oPosition.SetArtikel(Option.GetOption(@"BelegFehlerArtikel"));
@@ -647,29 +645,29 @@ namespace WelviTix.Prozess
                         }
                     }
 
-                    oPosition.SetEingabeMenge(Convert.ToString(arrAdresse["Menge"]).Replace('.', ','));
+                    oPosition.SetEingabeMenge(Convert.ToString(arrInhalt["Menge"]).Replace('.', ','));
                     if (!Convert.ToBoolean(Option.GetOption(@"BelegPositionStamm")))
                     {
-                        if (Convert.ToString(arrAdresse["Bezeichnung"]) != String.Empty)
+                        if (Convert.ToString(arrInhalt["Bezeichnung"]) != String.Empty)
                         {
-                            oPosition.SetBezeichnung(Convert.ToString(arrAdresse["Bezeichnung"]));
+                            oPosition.SetBezeichnung(Convert.ToString(arrInhalt["Bezeichnung"]));
                         }
-                        if (Convert.ToString(arrAdresse["Zusatztext"]) != String.Empty)
+                        if (Convert.ToString(arrInhalt["Zusatztext"]) != String.Empty)
                         {
-                            oPosition.SetZusatz(Convert.ToString(arrAdresse["Zusatztext"]));
+                            oPosition.SetZusatz(Convert.ToString(arrInhalt["Zusatztext"]));
                         }
-                        oPosition.SetEinzelPreis(Convert.ToDouble(arrAdresse["Preis"], NumberFormatInfo.InvariantInfo));
-                        if (arrAdresse.ContainsKey("Rabatt"))
+                        oPosition.SetEinzelPreis(Convert.ToDouble(arrInhalt["Preis"], NumberFormatInfo.InvariantInfo));
+                        if (arrInhalt.ContainsKey("Rabatt"))
                         {
-                            oPosition.SetRabatt(Convert.ToDouble(arrAdresse["Rabatt"], NumberFormatInfo.InvariantInfo) * -1);
+                            oPosition.SetRabatt(Convert.ToDouble(arrInhalt["Rabatt"], NumberFormatInfo.InvariantInfo) * -1);
                         }
-                        oPosition.SetGesamtPreis(Convert.ToDouble(arrAdresse["Gesamtpreis"], NumberFormatInfo.InvariantInfo));
+                        oPosition.SetGesamtPreis(Convert.ToDouble(arrInhalt["Gesamtpreis"], NumberFormatInfo.InvariantInfo));
                     }
 
-                    if (Position.GetDaten("Frei") != null)
+                    if (position.GetDaten("Frei") != null)
                     {
-                        arrAdresse = Position.GetDaten("Frei").Inhalt;
-                        foreach (DictionaryEntry Feld in arrAdresse)
+                        arrInhalt = position.GetDaten("Frei").Inhalt;
+                        foreach (DictionaryEntry Feld in arrInhalt)
                         {
                             try
                             {
@@ -773,7 +771,6 @@ namespace WelviTix.Prozess
             varArtikel.AddAttribut("Nummer", sqlArtikel.GetField("ART_Artikelnummer"));
             varArtikel.AddAttribut("Gruppe", this.SelectlineGetField(ref sqlArtikel, "ART", Option.GetOption(@"SelectlineShopgruppe")));
             varArtikel.AddAttribut("Loeschen", Convert.ToInt32(this.SelectlineGetField(ref sqlArtikel, "ART", Option.GetOption(@"SelectlineLoeschkennzeichenArtikel"))));
-            varArtikel.AddAttribut("Rabattfaehig",Convert.ToInt32(sqlArtikel.GetField("ART_Rabattfaehig")));
             varArtikel.AddAttribut("Rabattfaehig", Convert.ToInt32(sqlArtikel.GetField("ART_Rabattfaehig")));
             varArtikel.AddAttribut("Stueckliste", sqlArtikel.GetField("ART_Stueckliste"));
 
@@ -813,8 +810,6 @@ namespace WelviTix.Prozess
             XFakt.OleQuery q;
             XFakt.OleQuery qM;
             WelviTix.Daten.Daten varMerkmal = null;
-            DateTime dtStart = DateTime.Now;
-            SortedList arrSpracheDaten = new SortedList();
             string strArtikelnummer = varArtikel.GetAttribut("Nummer");
             string strVariant = varArtikel.GetWert("Variantenartikel");
             if (strVariant == "")
@@ -877,7 +872,6 @@ namespace WelviTix.Prozess
 
                     foreach (DictionaryEntry pair in this.arrSprachen)
                     {
-                        string strLanguageShop = pair.Key.ToString();
                         string strLanguage = pair.Value.ToString();
                         varMerkmal = varArtikel.AddDaten(new WelviTix.Daten.Daten("Merkmal", strMerkmal));
                         varMerkmal.AddAttribut("Sprache",strLanguage);
@@ -902,7 +896,6 @@ namespace WelviTix.Prozess
         {
             Sql sql = new Sql();
             string strSql = "";
-            DateTime dtStart = DateTime.Now;
             XFakt.OleQuery q;
             string strArtikelnummer = varArtikel.GetAttribut("Nummer");
 
@@ -938,7 +931,6 @@ namespace WelviTix.Prozess
 
             Sql sql = new Sql();
             string strSql = "";
-            DateTime dtStart = DateTime.Now;
             XFakt.OleQuery q;
             ArrayList gruppe = new ArrayList();
             ArrayList accessoires = new ArrayList();
@@ -1165,7 +1157,6 @@ namespace WelviTix.Prozess
             {
                 string strGruppe = Convert.ToString(qGruppe.GetField("GRUPPEN_Nummer"));
                 string strZusatz = Convert.ToString(qGruppe.GetField("GRUPPEN_Zusatz"));
-                string strBezeichnung = Convert.ToString(qGruppe.GetField("GRUPPEN_Bezeichnung"));
                 arrGruppe.Add(strGruppe, (strZusatz == "BRUTTO"));
                 qGruppe.Next();
             }
@@ -1405,10 +1396,8 @@ namespace WelviTix.Prozess
         {
             Sql sql = new Sql();
             string strSql = "";
-            SortedList arrGruppe = new SortedList();
             XFakt.OleQuery q;
             WelviTix.Daten.Daten varStaffel = null;
-            DateTime dtHeute = DateTime.Now;
             string strArtikelnummer = varArtikel.GetAttribut("Nummer");
             if (varArtikel.GetWert("Preisverweis") != "")
             {
@@ -1482,26 +1471,25 @@ namespace WelviTix.Prozess
             XFakt.OleQuery q;
             WelviTix.Daten.Daten varStaffel = null;
             string strStaffel = "";
-            DateTime dtHeute = DateTime.Now;
 
-            int blRabattFaehigArtikel = Convert.ToInt32(varArtikel.GetAttribut("Rabattfaehig"));
+            int intRabattfaehigArtikel = Convert.ToInt32(varArtikel.GetAttribut("Rabattfaehig"));
 
             // Artikel ist nicht rabattfähig - daher keine staffelbezogenen Rabatte
-            if (blRabattFaehigArtikel == 0)
+            if (intRabattfaehigArtikel == 0)
             {
                 return;
             }
 
 
 
-            string strArtikelnummer = varArtikel.GetWert("Mengenstaffel");
-            string stgStaffel = Convert.ToString(varPreis.GetWert("Mengenstaffel"));
-            if (String.IsNullOrEmpty(stgStaffel))
+            string strArtikelStaffel = varArtikel.GetWert("Mengenstaffel");
+            string strPreisStaffel = Convert.ToString(varPreis.GetWert("Mengenstaffel"));
+            if (String.IsNullOrEmpty(strPreisStaffel))
             {
-                strStaffel = strArtikelnummer;
+                strStaffel = strArtikelStaffel;
             }
             else {
-                strStaffel = stgStaffel;
+                strStaffel = strPreisStaffel;
             }
 
             sql.AddSelect("MENGRABP", new string[] { "Mengenrabatt", "AbMenge", "Rabatt" });
@@ -1594,7 +1582,6 @@ namespace WelviTix.Prozess
             string strSql = "";
             XFakt.OleQuery q;
             WelviTix.Daten.Daten varText = null;
-            DateTime dtHeute = DateTime.Now;
             string strArtikelnummer = varArtikel.GetAttribut("Nummer");
 
             sql.AddSelect("ART", new string[] { "Artikelnummer" });
@@ -1704,7 +1691,6 @@ namespace WelviTix.Prozess
             Sql sql = new Sql();
             string strSql = "";
             WelviTix.Daten.Daten varBild = null;
-            DateTime dtStart = DateTime.Now;
             XFakt.OleQuery q;
             string strArtikelnummer = varArtikel.GetAttribut("Nummer");
 
@@ -1837,7 +1823,6 @@ namespace WelviTix.Prozess
             varKunde.AddDaten(new WelviTix.Daten.Daten("Preistyp", sqlKunden.GetField("KUNDEN_Preistyp")));
             varKunde.AddDaten(new WelviTix.Daten.Daten("Benutzer", this.SelectlineGetField(ref sqlKunden, "KUNDEN", Option.GetOption(@"SelectlineKundeBenutzername"))));
             varKunde.AddDaten(new WelviTix.Daten.Daten("Passwort", this.SelectlineGetField(ref sqlKunden, "KUNDEN", Option.GetOption(@"SelectlineKundePasswort"))));
-            varKundenDaten = null;
             varKundenDaten = varKunde.AddDaten(new WelviTix.Daten.Daten("Adresse"));
             varKundenDaten.AddAttribut("Typ", "R");
             varKundenDaten.AddDaten(new WelviTix.Daten.Daten("Anrede", sqlKunden.GetField("KUNDEN_Anrede")));
@@ -1876,7 +1861,7 @@ namespace WelviTix.Prozess
             Jayrock.Json.JsonWriter writer = new Jayrock.Json.JsonTextWriter();
             try
             {
-                Jayrock.Json.JsonObject jdaten = new Jayrock.Json.JsonObject((IDictionary)arrDaten);
+                Jayrock.Json.JsonObject jdaten = new Jayrock.Json.JsonObject(arrDaten);
                 jdaten.Export(writer);
                 varKundenDaten.AddDaten(new WelviTix.Daten.Daten("Wert", writer.ToString()));
             }
@@ -2285,7 +2270,6 @@ namespace WelviTix.Prozess
             string strSql = "";
             XFakt.OleQuery q;
             WelviTix.Daten.Daten varLieferadresse = null;
-            DateTime dtStart = DateTime.Now;
             string strStandardLieferadresse = varDaten.GetWert("StandardLieferadresse");
             sql.AddSelect("ADRESS", new string[] { "Anrede", "Vorname", "Name", "Zusatz", "Strasse", "Land", "PLZ", "Ort"});
             sql.AddWhere(string.Format("ADRESS.Adresse='{0}'", SqlText(strStandardLieferadresse)));
@@ -2316,7 +2300,7 @@ namespace WelviTix.Prozess
             if (strTabelle != "" && strFeld != "")
             {
                 strAlias = strTabelle + "_" + strFeld;
-                return sql.GetField(strAlias.Substring(0, Math.Min(strAlias.Length, 128)));
+                return sql.GetField(strAlias.Substring(0, Math.Min(strAlias.Length, Sql.cintMaxAliasLaenge)));
             }
             return strAlias;
         }
@@ -2359,16 +2343,16 @@ namespace WelviTix.Prozess
                     arrIdentNeu.Clear();
                     string strKey = oTabelle.LastKey().ToString();
                     log.DebugFormat("Tabelle {0}, Lastkey {1}", strTabelle, strKey);
-                    char[] strString = strKey.ToCharArray();
-                    Array.Reverse(strString);
-                    int intAnzahl = strString.Length;
+                    char[] arrZeichen = strKey.ToCharArray();
+                    Array.Reverse(arrZeichen);
+                    int intAnzahl = arrZeichen.Length;
                     bool boolNeu = false;
                     SortedList arrAktuelleArrays = null;
             
-                    for (int i = 0; i < strString.Length; i++)
+                    for (int i = 0; i < arrZeichen.Length; i++)
                     {
                         boolNeu = false;
-                        char chrAktuellerKey = strString[i];
+                        char chrAktuellerKey = arrZeichen[i];
                         if (arrZiffern.ContainsValue(chrAktuellerKey))
                         {
                             arrAktuelleArrays = arrZiffern;
@@ -2404,9 +2388,9 @@ namespace WelviTix.Prozess
                         arrIdentNeu.Add('1');
                     }
 
-                    for (int i = intAnzahl; i < strString.Length; i++)
+                    for (int i = intAnzahl; i < arrZeichen.Length; i++)
                     {
-                        arrIdentNeu.Add(strString[i]);
+                        arrIdentNeu.Add(arrZeichen[i]);
                     }
 
                     for (int i = arrIdentNeu.Count - 1; i >= 0; i--)
@@ -2435,11 +2419,10 @@ namespace WelviTix.Prozess
         {
             Sql sql = new Sql();
             string strSql = "";
-            DateTime dtStart = DateTime.Now;
             XFakt.OleQuery q;
             string strWhere = "";
-            ArrayList arrAnwendungsnummer = new ArrayList();
-            object strAnzahl;
+            ArrayList arrArtikelnummern = new ArrayList();
+            object varArtikelnummer;
 
             // Prüfen, ob sich in den Tabellen Artikelstamm, Artikelstammkalkulation
             // bzw. Artikelpreise Daten geändert haben
@@ -2461,10 +2444,10 @@ namespace WelviTix.Prozess
                 q.OpenSql();
                 while (!q.EoF())
                 {
-                    strAnzahl = q.GetField(table + "_Artikelnummer");
-                    if (!arrAnwendungsnummer.Contains(strAnzahl))
+                    varArtikelnummer = q.GetField(table + "_Artikelnummer");
+                    if (!arrArtikelnummern.Contains(varArtikelnummer))
                     {
-                        arrAnwendungsnummer.Add(strAnzahl);
+                        arrArtikelnummern.Add(varArtikelnummer);
                     }
                     q.Next();
                 }
@@ -2494,18 +2477,18 @@ namespace WelviTix.Prozess
             q.OpenSql();
             while (!q.EoF())
             {
-                strAnzahl = q.GetField(tableLagerProtokoll);
-                if (!arrAnwendungsnummer.Contains(strAnzahl))
+                varArtikelnummer = q.GetField(tableLagerProtokoll);
+                if (!arrArtikelnummern.Contains(varArtikelnummer))
                 {
-                    arrAnwendungsnummer.Add(strAnzahl);
+                    arrArtikelnummern.Add(varArtikelnummer);
                 }
                 q.Next();
             }
             q.CloseSql();
 
-            if (arrAnwendungsnummer.Count > 0)
+            if (arrArtikelnummern.Count > 0)
             {
-                strWhere = string.Format("ART.Artikelnummer in ({0})", Funktionen.Implode(",", SqlTextListe(arrAnwendungsnummer), "'"));
+                strWhere = string.Format("ART.Artikelnummer in ({0})", Funktionen.Implode(",", SqlTextListe(arrArtikelnummern), "'"));
             }
             else
             {
@@ -2518,7 +2501,6 @@ namespace WelviTix.Prozess
         {
             Sql sql = new Sql();
             string strSql = "";
-            DateTime dtStart = DateTime.Now;
             XFakt.OleQuery q;
             string strWhere = "";
             ArrayList arrKunden = new ArrayList();
@@ -2597,9 +2579,9 @@ namespace WelviTix.Prozess
         }
 
 
-        private string PlatzhalterErsetzen(Match strTreffer)
+        private string PlatzhalterErsetzen(Match oTreffer)
         {
-            string strPlatzhalter = strTreffer.ToString();
+            string strPlatzhalter = oTreffer.ToString();
             strPlatzhalter = strPlatzhalter.Substring(1, strPlatzhalter.Length - 2);
             if (this.arrPlatzhalter.ContainsKey(strPlatzhalter))
             {
