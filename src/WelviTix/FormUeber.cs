@@ -56,8 +56,7 @@ namespace WelviTix
 
         private void FormUeber_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Character code 27 is Escape.
-            if ((int)e.KeyChar == 27)
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 Close();
             }

@@ -298,10 +298,6 @@ namespace WelviTix.Amazon
 
             if (ret)
             {
-                List<string> dirs = new List<string>();
-
-                dirs.AddRange(Directory.GetDirectories(path));
-
                 foreach (var amtuDir in amtuDirs)
                 {
                     ret &= Directory.Exists(Path.Combine(path, amtuDir));

@@ -48,17 +48,16 @@ namespace WelviTix.Konverter
 				{
 					foreach (AMWS.Envelope.AmazonEnvelopeMessage msg in amazon.Envelope.Message)
 					{
-						string id = msg.MessageID;
 						// The cast assumes every message in an OrderReport envelope carries an
 						// OrderReport, and any other item type throws InvalidCastException.
 						AMWS.Envelope.OrderReport order = (AMWS.Envelope.OrderReport)msg.Item;
 						Beleg beleg = new Beleg();
 						beleg.Id = order.AmazonOrderID;
 						beleg.Datum = order.OrderDate;
-						string Preisgruppe = Option.GetOption("SelectlinePreisgruppe");
+						string preisgruppe = Option.GetOption("SelectlinePreisgruppe");
 						// The option value "L" is kept as it is, while any other value gets a "G"
 						// prefix, so "3" becomes "G3"; PriceFeed applies the same rule.
-						beleg.Preisgruppe = (Preisgruppe == "L" ? Preisgruppe : "G" + Preisgruppe);
+						beleg.Preisgruppe = (preisgruppe == "L" ? preisgruppe : "G" + preisgruppe);
 						beleg.Preistyp = "B";
 						string name = "";
 						Daten.Daten daten = beleg.AddDaten("Frei");
@@ -159,9 +158,8 @@ namespace WelviTix.Konverter
 					{
 						string id = msg.MessageID;
 						AMWS.Envelope.ProcessingReport report = (AMWS.Envelope.ProcessingReport)msg.Item;
-						object tcId = report.DocumentTransactionID;
 						AMWS.Envelope.ProcessingReportProcessingSummary summary = report.ProcessingSummary;
-						log.InfoFormat("TransactionID: {0}, MessageID: {1}, Status: {2}", tcId, id, report.StatusCode);
+						log.InfoFormat("TransactionID: {0}, MessageID: {1}, Status: {2}", report.DocumentTransactionID, id, report.StatusCode);
 						log.InfoFormat("Messages processed: {0}", summary.MessagesProcessed);
 						log.InfoFormat("Messages successful: {0}", summary.MessagesSuccessful);
 						// Warning and error counts are logged only when they convert to a number
@@ -236,7 +234,6 @@ namespace WelviTix.Konverter
                 price.StandardPrice.currency = (AMWS.Envelope.BaseCurrencyCodeWithDefault)Enum.Parse(typeof(AMWS.Envelope.BaseCurrencyCodeWithDefault), Option.GetOption("Waehrung"));
                 string preisgruppe = Option.GetOption("SelectlinePreisgruppe");
                 Daten.Daten artPreis = artikel.GetDaten("Preis", "Kennung", (preisgruppe == "L" ? preisgruppe : "G" + preisgruppe));
-                bool brutto = artPreis != null && Convert.ToBoolean(artPreis.GetAttribut("Brutto"));
                 if (artPreis != null)
                 {
                     double basispreis = Convert.ToDouble(artPreis.GetWert("Wert"));
