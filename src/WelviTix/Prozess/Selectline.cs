@@ -283,7 +283,7 @@ namespace WelviTix.Prozess
             XFakt.BelegTypen belegArten = oXFakt.GetBelegTypen();
             XFakt.BelegTyp belegArt;
 
-            SortedList<string, object> properties = new SortedList<string, object>();
+            SortedList<string, object> properties;
             for (int i = 0; i < belegArten.Count; i++)
             {
                 properties = new SortedList<string, object>();
@@ -304,7 +304,7 @@ namespace WelviTix.Prozess
             Sql sql = new Sql();
             string strSql = "";
             XFakt.OleQuery q;
-            SortedList<string, object> properties = new SortedList<string, object>();
+            SortedList<string, object> properties;
             SortedList<string, string> fields = new SortedList<string, string>();
             string belegtyp;
             string[] names = new string[] { "Belegtyp", "Nummer", "Bezeichnung","VorlagenBezeichnung",
