@@ -142,15 +142,10 @@ namespace WelviTix.Amazon
                     messages[msg.MessageID] = msg;
                 }
 
-                ReadFileStream.Close();
                 return true;
             }
             catch (Exception e)
             {
-                if (ReadFileStream != null)
-                {
-                    ReadFileStream.Close();
-                }
                 // ein nicht lesbarer Bericht bringt keine Nachrichten, auch nicht die des vorigen
                 envelope = new AmazonEnvelope();
                 envelope.Header = header;
@@ -159,6 +154,13 @@ namespace WelviTix.Amazon
                 Console.WriteLine("Deserialization Exception: {0}", e.Message);     // Deserialisierungsfehler
                 Console.WriteLine("Deserialization InnerException: {0}", e.InnerException);    // Deserialisierungsfehler
                 return false;
+            }
+            finally
+            {
+                if (ReadFileStream != null)
+                {
+                    ReadFileStream.Close();
+                }
             }
         }
 
